@@ -110,7 +110,7 @@ namespace Bubbles
             if(0x0112==m.Msg)
             {
                 if( m.WParam.ToInt32() == 1000 )
-                    Program.AboutDlg( m.HWnd );
+                    App.AboutDlg( m.HWnd );
             }
             else if(0x001A==m.Msg)
             {
@@ -155,10 +155,10 @@ namespace Bubbles
             {
                 this._sound3File = _setting.Sound3File;
             }
-			this.checkBox2.Checked           = SaverForm.NoFrame;
+			this.checkBox2.Checked           = App.NoFrame;
             // The frame option applies only to a popup window; in other window types it is shown
             // but cannot be changed.
-            this.checkBox2.Enabled           = SaverForm.WinType == SaverWindowType.PopupWindow;
+            this.checkBox2.Enabled           = App.isWinMode;
             this.test1.Image = _setting.Sound1 ? Resources.VoiceOn : Resources.VoiceOff;
             this.test2.Image = _setting.Sound2 ? Resources.VoiceOn : Resources.VoiceOff;
             this.test3.Image = _setting.Sound3 ? Resources.VoiceOn : Resources.VoiceOff;
@@ -199,13 +199,13 @@ namespace Bubbles
 
             // The frame setting is written only in popup mode, so in other modes the stored value
             // stays as it was.
-            if(SaverForm.WinType == SaverWindowType.PopupWindow)
+            if(App.isWinMode)
             {
                 // The frame change takes effect only the next time the saver starts, so the user
                 // is told when the box differs from the current state.
-                if((this.checkBox2.Checked&&!SaverForm.NoFrame)||(!this.checkBox2.Checked&&SaverForm.NoFrame))
+                if((this.checkBox2.Checked&&!App.NoFrame)||(!this.checkBox2.Checked&&App.NoFrame))
                 {
-                    MsgBox2.Show(this, Resources.M_Frame + "\n" + Resources.M_Next, Resources.M_Confi, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, default(System.Windows.Rect) );
+                    MsgBox2.Show(this, Resources.M_Frame + "\n" + Resources.M_Next, Resources.M_Confirm, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, default(System.Windows.Rect) );
                 }
                 _setting.FrameBox = this.checkBox2.Checked;
             }
@@ -250,29 +250,29 @@ namespace Bubbles
         {
             // Preview works only while the sound is enabled, matching the disabled test button.
             if(!this.sound1.Checked) return;
-            this.Audition(_sound1File,Bubbles.Properties.Resources.collision);
+            this.Audition(_sound1File,App.CollisionWave);
             
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             if(!this.sound2.Checked) return;
-            this.Audition(_sound2File,Bubbles.Properties.Resources.division);
+            this.Audition(_sound2File,App.DivisionWave);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
             if(!this.sound3.Checked) return;
-            this.Audition(_sound3File,Bubbles.Properties.Resources.create);
+            this.Audition(_sound3File,App.CreateWave);
         }
         /// <summary>
         /// Only one preview plays at a time: the previous sound is closed before the next starts.
-        /// An empty file name is passed on together with the built-in stream for the event.
+        /// An empty file name is passed on together with the built-in wave file for the event.
         /// </summary>
-        private void Audition(string file,System.IO.Stream strm)
+        private void Audition(string file,string wave)
         {
             if( _sound!=null ) _sound.Close();
-            _sound = new BubbleSound(file,strm);
+            _sound = new BubbleSound(file,wave);
             _sound.Play();
         }
         /// <summary>

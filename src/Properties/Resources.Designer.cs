@@ -422,6 +422,26 @@ namespace Bubbles.Properties {
         }
         
         /// <summary>
+        ///   型 System.Drawing.Bitmap のローカライズされたリソースを検索します。
+        /// </summary>
+        public static System.Drawing.Bitmap VoiceOff {
+            get {
+                object obj = ResourceManager.GetObject("VoiceOff", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   型 System.Drawing.Bitmap のローカライズされたリソースを検索します。
+        /// </summary>
+        public static System.Drawing.Bitmap VoiceOn {
+            get {
+                object obj = ResourceManager.GetObject("VoiceOn", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
         ///   有効なファイルを指定しないと再生されません に類似したローカライズされた文字列を検索します。
         /// </summary>
         public static string W_Sound {
