@@ -583,7 +583,7 @@ namespace Bubbles
                 if (System.IO.File.Exists(file)) {
                     _mediaPlayer = new System.Windows.Media.MediaPlayer();
                     // When the given file exists it wins; the wave file is then ignored.
-                    _mediaPlayer.Open(new Uri(file, UriKind.Relative));
+                    _mediaPlayer.Open(new Uri(file, UriKind.RelativeOrAbsolute));
                     if (_loop) {
                         Play();
                     }
@@ -597,7 +597,7 @@ namespace Bubbles
                 } else {
                     if (System.IO.File.Exists(wave)) {
                         _soundPlayer    = new System.Windows.Media.MediaPlayer();
-                        _soundPlayer.Open(new Uri(wave, UriKind.Relative));
+                        _soundPlayer.Open(new Uri(wave, UriKind.RelativeOrAbsolute));
                     }
                 }
             } catch (Exception) {
