@@ -34,6 +34,10 @@ namespace Bubbles.Tests
             Assert.Equal(new Point(-3, 2), a.Velocity);
             Assert.Equal(new Point(0, 1), b.Velocity);
 
+            var leaving = At(50, 50, 10, 3, -5);
+            leaving.ConflictBehavior(At(55, 60, 10, 0, 0));
+            Assert.Equal(new Point(3, -5), leaving.Velocity);
+
             var far = At(0, 0, 10, 3, 3);
             far.ConflictBehavior(At(100, 100, 10, -3, -3));
             Assert.Equal(new Point(3, 3), far.Velocity);
