@@ -12,7 +12,7 @@ namespace Bubbles
 {
     /// <summary>
     /// Owns the bubble list, the redraw timer and the four sound players for one surface; Dispose
-    /// releases the drawing surface and closes the players.
+    /// stops the timer, unhooks Paint, releases the drawing surface and closes the players.
     /// </summary>
     public class BubbleManager : IDisposable
     {
@@ -554,6 +554,8 @@ namespace Bubbles
         // リソースの解放
         public void Dispose( )
         {
+            if (null != _timer) { _timer.Stop(); }
+            if (null != _surface) { _surface.Paint -= OnRender; }
             if (null != _drawTarget) { _drawTarget.Dispose(); }
             SoundStop();
         } // Dispose()
@@ -635,10 +637,11 @@ namespace Bubbles
         // 閉じる
         public void Close( )
         {
-            // The media player is closed only once Play has been called and it has not reached its
-            // end.
-            if ((null != _mediaPlayer) && _isPlay) {
+            if (null != _mediaPlayer) {
                 _mediaPlayer.Close();
+            }
+            if (null != _soundPlayer) {
+                _soundPlayer.Close();
             }
             _mediaPlayer    = null;
             _soundPlayer    = null;

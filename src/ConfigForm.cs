@@ -83,11 +83,9 @@ namespace Bubbles
         private void ChangeTheme(bool dark)
         {
             Win32API.SetDarkModeCaption( this.Handle, dark);
+            Win32API.SetDarkModeSystemMenu(dark);
             if (dark)
             {
-                // The system menu is switched to dark only in this branch; the light branch leaves
-                // it as it is.
-                Win32API.SetDarkModeSystemMenu(true);
                 this.BackColor = Color.FromArgb(51,51,51);
                 this.groupBox1.ForeColor =this.label1.ForeColor=this.label5.ForeColor=this.label6.ForeColor=this.label7.ForeColor=this.label8.ForeColor=Color.White;
 
@@ -333,7 +331,7 @@ namespace Bubbles
             {
                 mediaPath =  Environment.GetFolderPath( Environment.SpecialFolder.MyMusic );
             }
-			OpenFileDialog  fileDlg = new OpenFileDialog();
+			using OpenFileDialog  fileDlg = new OpenFileDialog();
 			fileDlg.InitialDirectory= mediaPath;
 			fileDlg.Filter          = "Wave File(*.wav;*.mp3)|*.wav;*.mp3";
 			if(DialogResult.OK != fileDlg.ShowDialog() )

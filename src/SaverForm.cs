@@ -194,9 +194,7 @@ namespace Bubbles {
 
         private void ChangeTheme(bool dark) {
             Win32API.SetDarkModeCaption(this.Handle, dark);     // Titlebar is dark mode
-            if (dark) {
-                Win32API.SetDarkModeSystemMenu(true);           // dark mode SystemMenu if you ViVeTool the patch
-            }
+            Win32API.SetDarkModeSystemMenu(dark);               // dark mode SystemMenu if you ViVeTool the patch
             DarkMode = dark;
         }
 
@@ -322,7 +320,7 @@ namespace Bubbles {
         }
         private void SaverSetup() {
             // _preview guards against starting the setup twice. It is cleared by Exited, either
-            // when the external process ends or right after SetSaver returns.
+            // when the external process ends, right after SetSaver returns, or when the setup fails.
             if (_preview) return;
             _preview = true;
 
@@ -350,7 +348,7 @@ namespace Bubbles {
                     Exited(null, EventArgs.Empty);
                 }
             }
-            catch { }
+            catch { Exited(null, EventArgs.Empty); }
         }
 
 

@@ -149,12 +149,13 @@ namespace Bubbles.Properties {
                         }
                     }
                 }
-                // Only set after a full read, so a failed load leaves SettingTime at its previous
-                // value.
+                // Set after the read, and in the catch below too, so that a save can rewrite a
+                // file that failed to load.
                 SettingTime = System.IO.File.GetLastWriteTime(pFile);
             }
             catch {
                 // 読み込みはデフォルト設定で済ます
+                SettingTime = System.IO.File.GetLastWriteTime(pFile);
                 return;
             }
 

@@ -71,5 +71,17 @@ namespace Bubbles.Tests
             setting.SaveSetting();
             Assert.Equal(other, File.ReadAllText(SettingFile));
         }
+
+        [Fact]
+        public void SaveRewritesAFileThatFailedToLoad()
+        {
+            var setting = Load("<Settings><StartQuantity>30");
+            setting.StartQuantity = 70;
+            setting.SaveSetting();
+
+            var loaded = new Settings();
+            loaded.LoadSetting();
+            Assert.Equal(70, loaded.StartQuantity);
+        }
     }
 }
