@@ -568,7 +568,6 @@ namespace Bubbles
         private System.Windows.Media.MediaPlayer    _soundPlayer;
         private System.Windows.Media.MediaPlayer    _mediaPlayer;
         private bool                                _loop;
-        private bool                                _isPlay = false;
 
         // ファイル名指定あり、またはWAVEファイルから作成
         public BubbleSound(
@@ -591,7 +590,6 @@ namespace Bubbles
                     }
                     // 音楽が終わった時点のイベントハンドラ
                     _mediaPlayer.MediaEnded += (s, e) => {
-                        _isPlay = false;
                         if (_loop) {
                             Play();
                         }
@@ -625,7 +623,6 @@ namespace Bubbles
                 // is still playing.
                 _mediaPlayer.Position = new TimeSpan(0);
                 _mediaPlayer.Play();
-                _isPlay = true;
             } else {
                 if (null != _soundPlayer) {
                     _soundPlayer.Position = new TimeSpan(0);

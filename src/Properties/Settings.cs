@@ -136,6 +136,9 @@ namespace Bubbles.Properties {
         /// </summary>
         public void LoadSetting() {
             string pFile = System.IO.Path.Combine(App.WorkPath, _strFileName);
+            // Recorded whether or not the read below succeeds, so that a save can rewrite a file
+            // that failed to load.
+            SettingTime = System.IO.File.GetLastWriteTime(pFile);
 
             try {
                 // A missing or malformed file throws and is swallowed below, leaving every
@@ -149,13 +152,9 @@ namespace Bubbles.Properties {
                         }
                     }
                 }
-                // Set after the read, and in the catch below too, so that a save can rewrite a
-                // file that failed to load.
-                SettingTime = System.IO.File.GetLastWriteTime(pFile);
             }
             catch {
                 // 読み込みはデフォルト設定で済ます
-                SettingTime = System.IO.File.GetLastWriteTime(pFile);
                 return;
             }
 
