@@ -11,7 +11,7 @@ namespace Bubbles
     public class ConfigForm:System.Windows.Forms.Form
     {
         private bool                  DarkMode = false;
-        private uint           wmTaskbarButtunCreated;
+        private uint           wmTaskbarButtonCreated;
         private Properties.Settings _setting            = null;
         private BubbleSound               _sound             = null;
         private string     _sound1File = string.Empty;
@@ -49,7 +49,7 @@ namespace Bubbles
             InitializeComponent();
             // The id is assigned by the system at run time, so it is looked up once per form
             // rather than held as a constant.
-            this.wmTaskbarButtunCreated = (uint)Win32API.RegisterWindowMessage("TaskbarButtonCreated");
+            this.wmTaskbarButtonCreated = (uint)Win32API.RegisterWindowMessage("TaskbarButtonCreated");
         }
         protected override void OnHandleCreated(EventArgs e)
 		{
@@ -60,21 +60,21 @@ namespace Bubbles
             IntPtr hSysMenu = Win32API.GetSystemMenu( this.Handle, 0 );
 			// Remove the restore, minimize, maximize and size commands; the dialog is fixed-size,
 			// so they would do nothing useful.
-			Win32API.RemoveMenu( hSysMenu, 0xF000, 0 );
-			Win32API.RemoveMenu( hSysMenu, 0xF120, 0 );
-			Win32API.RemoveMenu( hSysMenu, 0xF030, 0 );
-			Win32API.RemoveMenu( hSysMenu, 0xF020, 0 );
+			Win32API.RemoveMenu( hSysMenu, Win32API.SC_SIZE, Win32API.MF_BYCOMMAND );
+			Win32API.RemoveMenu( hSysMenu, Win32API.SC_RESTORE, Win32API.MF_BYCOMMAND );
+			Win32API.RemoveMenu( hSysMenu, Win32API.SC_MAXIMIZE, Win32API.MF_BYCOMMAND );
+			Win32API.RemoveMenu( hSysMenu, Win32API.SC_MINIMIZE, Win32API.MF_BYCOMMAND );
 			// Add a separator at position 1, then the version item with id 1000 at position 2;
 			// WndProc listens for that id.
 			Win32API.InsertMenu( hSysMenu, 1, 0x0C00, 0, "" );
 			Win32API.InsertMenu( hSysMenu, 2, 0x0400, 1000, Resources.M_Version );
             // Move and Close keep their command ids and only get localized text, so the system
             // still carries them out.
-            Win32API.ModifyMenu( hSysMenu, 0xF010, 0, 0xF010, Resources.M_Move );
-			Win32API.ModifyMenu( hSysMenu, 0xF060, 0, 0xF060, Resources.M_Close );
+            Win32API.ModifyMenu( hSysMenu, Win32API.SC_MOVE, Win32API.MF_BYCOMMAND, Win32API.SC_MOVE, Resources.M_Move );
+			Win32API.ModifyMenu( hSysMenu, Win32API.SC_CLOSE, Win32API.MF_BYCOMMAND, Win32API.SC_CLOSE, Resources.M_Close );
             Win32API.SetMenuItemFromIcon( hSysMenu, 1000,  Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Help,  0, 0));
-            Win32API.SetMenuItemFromIcon( hSysMenu, 0xF010,Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Move,  0, 0));
-            Win32API.SetMenuItemFromIcon( hSysMenu, 0xF060,Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Close, 0, 0));
+            Win32API.SetMenuItemFromIcon( hSysMenu, Win32API.SC_MOVE,Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Move,  0, 0));
+            Win32API.SetMenuItemFromIcon( hSysMenu, Win32API.SC_CLOSE,Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Close, 0, 0));
         }
         /// <summary>
         /// Caption, system menu, background and every hosted control change together, and DarkMode
@@ -105,21 +105,21 @@ namespace Bubbles
         {
             // WM_SYSCOMMAND: item 1000 is the version entry inserted into the system menu in
             // OnHandleCreated; every other command still reaches base.WndProc below.
-            if(0x0112==m.Msg)
+            if(Win32API.WM_SYSCOMMAND==m.Msg)
             {
                 if( m.WParam.ToInt32() == 1000 )
                     App.AboutDlg( m.HWnd );
             }
-            else if(0x001A==m.Msg)
+            else if(Win32API.WM_SETTINGCHANGE==m.Msg)
             {
                 string str= Marshal.PtrToStringAuto(m.LParam);
                 if("ImmersiveColorSet"==str)
                 {
-                    bool flag = Libs.isDarkMode();
+                    bool dark = Libs.isDarkMode();
                     // Repaint only on a real change, since this message can arrive many times with
                     // the same theme.
-                    if(this.DarkMode!=flag)
-                        this.ChangeTheme(flag);
+                    if(this.DarkMode!=dark)
+                        this.ChangeTheme(dark);
                 }
             }
             base.WndProc(ref m);
@@ -244,7 +244,7 @@ namespace Bubbles
 			return result;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void test1_Click(object sender, EventArgs e)
         {
             // Preview works only while the sound is enabled, matching the disabled test button.
             if(!this.sound1.Checked) return;
@@ -252,13 +252,13 @@ namespace Bubbles
             
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void test2_Click(object sender, EventArgs e)
         {
             if(!this.sound2.Checked) return;
             this.Audition(_sound2File,App.DivisionWave);
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void test3_Click(object sender, EventArgs e)
         {
             if(!this.sound3.Checked) return;
             this.Audition(_sound3File,App.CreateWave);
@@ -314,9 +314,9 @@ namespace Bubbles
         {
             if(File.Exists(file))
             {
-                // 6 is DialogResult.Yes: the user chose to go back to the built-in sound. No is
-                // the default button, so pressing Enter keeps the current file.
-                if (6 == (int)MsgBox2.Show( this, Resources.M_File + "\n" + file + "\n\n" + Resources.M_Reset, Resources.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, default(System.Windows.Rect) ))
+                // Yes goes back to the built-in sound. No is the default button, so pressing
+                // Enter keeps the current file.
+                if (DialogResult.Yes == MsgBox2.Show( this, Resources.M_File + "\n" + file + "\n\n" + Resources.M_Reset, Resources.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, default(System.Windows.Rect) ))
                 {
                     file = string.Empty;
                     return true;
@@ -427,7 +427,7 @@ namespace Bubbles
 			this.test3.Name             = "test3";
             this.test3.O.FlatButton();
 			this.test3.TabStop          = false;
-			this.test3.Click           += new System.EventHandler(this.button3_Click);
+			this.test3.Click           += new System.EventHandler(this.test3_Click);
 			// 
 			// test2
 			// 
@@ -435,7 +435,7 @@ namespace Bubbles
 			this.test2.Name             = "test2";
             this.test2.O.FlatButton();
 			this.test2.TabStop          = false;
-			this.test2.Click           += new System.EventHandler(this.button2_Click);
+			this.test2.Click           += new System.EventHandler(this.test2_Click);
 			// 
 			// test1
 			// 
@@ -443,7 +443,7 @@ namespace Bubbles
 			this.test1.Name             = "test1";
             this.test1.O.FlatButton();
 			this.test1.TabStop          = false;
-			this.test1.Click           += new System.EventHandler(this.button1_Click);
+			this.test1.Click           += new System.EventHandler(this.test1_Click);
 			// 
 			// sound3
 			// 

@@ -72,9 +72,9 @@ namespace Bubbles {
             // Adding WS_CHILD lets the form be placed inside the preview pane's window. It is
             // positioned at (0,0) because child coordinates are relative to the host's client
             // area.
-            long extendedWindowStyle = Win32API.GetWindowLongPtr(this.Handle, Win32API.GWL_STYLE);
-            extendedWindowStyle |= Win32API.WS_CHILD;
-            Win32API.SetWindowLongPtr(this.Handle, Win32API.GWL_STYLE, (IntPtr)extendedWindowStyle);
+            long windowStyle = Win32API.GetWindowLongPtr(this.Handle, Win32API.GWL_STYLE);
+            windowStyle |= Win32API.WS_CHILD;
+            Win32API.SetWindowLongPtr(this.Handle, Win32API.GWL_STYLE, (IntPtr)windowStyle);
 
             // WallPaper
             bubbleDraw1.BakType = BackType.Preview;
@@ -142,30 +142,30 @@ namespace Bubbles {
                 py += SystemInformation.FrameBorderSize.Height * 2 + SystemInformation.CaptionHeight;
 
                 // Translate System Menu
-                IntPtr hwnd = Win32API.GetSystemMenu(Handle, 0);
+                IntPtr hSysMenu = Win32API.GetSystemMenu(Handle, 0);
                 // Restore and Maximize are removed because the form has no maximize box. The later
                 // InsertMenu positions 3 to 6 are counted after these removals.
-                Win32API.RemoveMenu(hwnd, Win32API.SC_RESTORE, Win32API.MF_BYCOMMAND);
-                Win32API.RemoveMenu(hwnd, Win32API.SC_MAXIMIZE, Win32API.MF_BYCOMMAND);
+                Win32API.RemoveMenu(hSysMenu, Win32API.SC_RESTORE, Win32API.MF_BYCOMMAND);
+                Win32API.RemoveMenu(hSysMenu, Win32API.SC_MAXIMIZE, Win32API.MF_BYCOMMAND);
 
                 // Flags 0x0C00 add a separator at position 3. The items at positions 4 to 6 use
                 // 0x0400 (by position), with ids that WndProc handles under WM_SYSCOMMAND.
-                Win32API.InsertMenu(hwnd, 3, 0x0C00, 0, string.Empty);
-                Win32API.InsertMenu(hwnd, 4, 0x0400, SC_CONFIGURE, Resources.M_Config);   // Configuration
-                Win32API.InsertMenu(hwnd, 5, 0x0400, SC_SAVERCONFIG, Resources.M_Saver);   // ScreenSaver Configuration
-                Win32API.InsertMenu(hwnd, 6, 0x0400, SC_VERSION, Resources.M_Version);    // Version
-                Win32API.ModifyMenu(hwnd, Win32API.SC_MOVE, Win32API.MF_BYCOMMAND, Win32API.SC_MOVE, Resources.M_Move);
-                Win32API.ModifyMenu(hwnd, Win32API.SC_SIZE, Win32API.MF_BYCOMMAND, Win32API.SC_SIZE, Resources.M_Resize);
-                Win32API.ModifyMenu(hwnd, Win32API.SC_MINIMIZE, Win32API.MF_BYCOMMAND, Win32API.SC_MINIMIZE, Resources.M_Mini);
-                Win32API.ModifyMenu(hwnd, Win32API.SC_CLOSE, Win32API.MF_BYCOMMAND, Win32API.SC_CLOSE, Resources.M_Close);
+                Win32API.InsertMenu(hSysMenu, 3, 0x0C00, 0, string.Empty);
+                Win32API.InsertMenu(hSysMenu, 4, 0x0400, SC_CONFIGURE, Resources.M_Config);   // Configuration
+                Win32API.InsertMenu(hSysMenu, 5, 0x0400, SC_SAVERCONFIG, Resources.M_Saver);   // ScreenSaver Configuration
+                Win32API.InsertMenu(hSysMenu, 6, 0x0400, SC_VERSION, Resources.M_Version);    // Version
+                Win32API.ModifyMenu(hSysMenu, Win32API.SC_MOVE, Win32API.MF_BYCOMMAND, Win32API.SC_MOVE, Resources.M_Move);
+                Win32API.ModifyMenu(hSysMenu, Win32API.SC_SIZE, Win32API.MF_BYCOMMAND, Win32API.SC_SIZE, Resources.M_Resize);
+                Win32API.ModifyMenu(hSysMenu, Win32API.SC_MINIMIZE, Win32API.MF_BYCOMMAND, Win32API.SC_MINIMIZE, Resources.M_Mini);
+                Win32API.ModifyMenu(hSysMenu, Win32API.SC_CLOSE, Win32API.MF_BYCOMMAND, Win32API.SC_CLOSE, Resources.M_Close);
 
-                Win32API.SetMenuItemFromIcon(hwnd, SC_CONFIGURE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Config, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, SC_SAVERCONFIG, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Saver, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, SC_VERSION, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Help, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, Win32API.SC_MOVE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Move, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, Win32API.SC_SIZE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Size, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, Win32API.SC_MINIMIZE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Minimum, 0, 0));
-                Win32API.SetMenuItemFromIcon(hwnd, Win32API.SC_CLOSE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Close, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, SC_CONFIGURE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Config, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, SC_SAVERCONFIG, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Saver, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, SC_VERSION, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Help, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, Win32API.SC_MOVE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Move, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, Win32API.SC_SIZE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Size, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, Win32API.SC_MINIMIZE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Minimum, 0, 0));
+                Win32API.SetMenuItemFromIcon(hSysMenu, Win32API.SC_CLOSE, Win32API.BmpToIcon(ControlLibrary.Properties.Resources.Close, 0, 0));
             }
 
             bubbleDraw1.DrawPos = new Point(px, py);
@@ -302,8 +302,8 @@ namespace Bubbles {
 
         private void SaverForm_LostFocus(object sender, EventArgs e) {
             if (App.isSaver & isPrimary) {
-                IntPtr hwnd1 = Win32API.GetForegroundWindow();
-                uint focusThreadId = Win32API.GetWindowThreadProcessId(hwnd1, IntPtr.Zero);
+                IntPtr foregroundWindow = Win32API.GetForegroundWindow();
+                uint focusThreadId = Win32API.GetWindowThreadProcessId(foregroundWindow, IntPtr.Zero);
                 uint saverThreadId = Win32API.GetWindowThreadProcessId(this.Handle, IntPtr.Zero);
                 // Focus moving to another window on the same thread (such as another saver form)
                 // keeps the saver running. Focus moving to any other thread closes it.
