@@ -120,8 +120,8 @@ namespace Bubbles
         // コンテキストメニュー
         private void Move_Click(object sender, RoutedEventArgs e)
         {
-            // 0xF010 is SC_MOVE, which starts the system's keyboard move mode.
-            Win32API.SendMessage(Handle, Win32API.WM.SYSCOMMAND, new IntPtr(0xF010), IntPtr.Zero);
+            // SC_MOVE starts the system's keyboard move mode.
+            Win32API.SendMessage(Handle, Win32API.WM.SYSCOMMAND, new IntPtr(Win32API.SC_MOVE), IntPtr.Zero);
         }
         private void Version_Click(object sender, RoutedEventArgs e)
         {
@@ -139,8 +139,7 @@ namespace Bubbles
         /// </summary>
         public CustomPopupPlacement[] placePopup(Size popupSize, Size targetSize, Point offset)
         {
-            var mianPopup = new CustomPopupPlacement(new Point(0, 0), PopupPrimaryAxis.Vertical);
-            return new CustomPopupPlacement[] { mianPopup };
+            return new CustomPopupPlacement[] { new CustomPopupPlacement(new Point(0, 0), PopupPrimaryAxis.Vertical) };
         }
 
         // シェルメニューを表示する
@@ -393,10 +392,9 @@ namespace Bubbles
                     InitialDirectory = _mediaPath,
                     Filter = "Wave File(*.wav;*.mp3)|*.wav;*.mp3"
                 };
-                bool? b = dlg.ShowDialog();
                 // On cancel the current file is kept only if it still exists. Otherwise it is
                 // cleared so a stale path is not saved.
-                if (b == false )
+                if (dlg.ShowDialog() == false )
                 {
                     if (!IO.File.Exists(file))
                         file = String.Empty;
