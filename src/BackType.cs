@@ -1,10 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Effects;
-using System.Windows.Resources;
-using System.Windows.Threading;
-using ControlLibrary;
-
 namespace Bubbles {
     /// <summary>
     /// 描画処理画面開放条件

@@ -247,8 +247,8 @@ namespace Bubbles
                     case BackType.Popup:
                         // Ratio of this monitor's DPI to the primary DPI, used to scale frame and
                         // caption sizes; for example 144 / 96 = 1.5.
-                        double xx   = nowdpix / _systemDpi;
-                        double yx   = nowdpiy / _systemDpi;
+                        double scaleX = nowdpix / _systemDpi;
+                        double scaleY = nowdpiy / _systemDpi;
 
                         double xpos = x ;       // ウィンドウ位置
                         double ypos = y ;
@@ -258,11 +258,11 @@ namespace Bubbles
                             // フレームボーダーサイズと
                             // タイトルバー高さを逆算して座標軸を調整
                             xpos += SystemInformation.FrameBorderSize.Width * 2 
-                                  * xx;
+                                  * scaleX;
                             // Moves the origin past the window's frame and title bar so the screen
                             // image lines up with the client area under it.
                             ypos += (SystemInformation.FrameBorderSize.Height * 2 + SystemInformation.CaptionHeight) 
-                                  * yx;
+                                  * scaleY;
                         }
 
                         var s   = System.Drawing.Image.FromFile(file);
